@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[RequireComponent  (typeof(AudioSource))]
+public abstract class Boost : MonoBehaviour {
+
+	public AudioSource pickup;
+
+	public void Awake () {
+		pickup = GetComponent<AudioSource>();
+	}
+
+	protected abstract void Effect( GameObject go );
+	
+	
+	void OnTriggerEnter (Collider other) {
+					
+        if (other.tag == "Player") {
+			var fx = other.gameObject.GetComponent<PlayerEffects>();
+			if (pickup) pickup.Play();
+					
+			Effect(other.gameObject);
+			Destroy(gameObject, 2);
+		}
+	}
+}
