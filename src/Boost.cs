@@ -15,7 +15,6 @@ public abstract class Boost : MonoBehaviour {
 	void OnTriggerEnter (Collider other) {
 					
         if (other.tag == "Player") {
-			var fx = other.gameObject.GetComponent<PlayerEffects>();
 			if (pickup) pickup.Play();
 					
 			Effect(other.gameObject);
